@@ -38,7 +38,7 @@ public class ExHelper : MonoBehaviour {
 		if (Application.platform == RuntimePlatform.Android) {
 			m_android.CallStatic("showSdkExit", titlle, mess);
 		}
-		showSDKAd (2);
+		showSDKAd (1);
 	}
 
 	//支付的回调
@@ -143,7 +143,7 @@ public class ExHelper : MonoBehaviour {
 		if (Application.platform == RuntimePlatform.Android) {
 			m_android.CallStatic("showMess", 0);
 		}
-		showSDKAd(1);
+		showSDKAd(2);
 	}
 	
 	public void PauseGame()

@@ -66,7 +66,7 @@ public class Tests {
 	public void EscapeQuitsWhenTheSdkSaysYes()
 	{
 		Input.pressed = KeyCode.Escape;
-		Assert.Equal(Lines("com.u3d.ex.ExJniHelper.showSdkExit(Exit Game, Are you sure exit?)", "Quit", "com.u3d.ex.ExJniHelper.showSDKAd(2)"), Send("Update"));
+		Assert.Equal(Lines("com.u3d.ex.ExJniHelper.showSdkExit(Exit Game, Are you sure exit?)", "Quit", "com.u3d.ex.ExJniHelper.showSDKAd(1)"), Send("Update"));
 		Input.pressed = null;
 		Assert.Equal("", Send("onSdkExitCB", "0"));
 	}
@@ -84,7 +84,7 @@ public class Tests {
 	public void AdsShowInEachPlace()
 	{
 		Assert.EndsWith("showSDKAd(0)" + Environment.NewLine, output.ToString());
-		foreach (var (method, type) in new[] { ("loading", 0), ("EndGame", 1), ("PauseGame", 3), ("Option", 4), ("showBanner", 11), ("hideBanner", 12) }) {
+		foreach (var (method, type) in new[] { ("loading", 0), ("EndGame", 2), ("PauseGame", 3), ("Option", 4), ("showBanner", 11), ("hideBanner", 12) }) {
 			Assert.EndsWith("showSDKAd(" + type + ")" + Environment.NewLine, Send(method));
 		}
 	}
