@@ -49,10 +49,10 @@ public class ExHelper : MonoBehaviour {
 		if(splitData[0] == "2")
 		{
 			PlayerPrefs.SetInt("money", PlayerPrefs.GetInt("money") + 5000);
-			shop comp1 = transform.GetComponent<shop>();
-			if (comp1 != null)
+			shop shopComp = transform.GetComponent<shop>();
+			if (shopComp != null)
 			{
-				comp1.UpdateMoneyDisplay();
+				shopComp.UpdateMoneyDisplay();
 			}
 			if (money)
 			{
@@ -81,10 +81,10 @@ public class ExHelper : MonoBehaviour {
 		if(splitData[0] == "20")
 		{
 			PlayerPrefs.SetInt("money", PlayerPrefs.GetInt("money") + 500);
-			shop comp1 = transform.GetComponent<shop>();
-			if (comp1 != null)
+			shop shopComp = transform.GetComponent<shop>();
+			if (shopComp != null)
 			{
-				comp1.UpdateMoneyDisplay();
+				shopComp.UpdateMoneyDisplay();
 			}
 			if (money)
 			{
@@ -93,10 +93,10 @@ public class ExHelper : MonoBehaviour {
 		}
 		if(splitData[0] == "20" || splitData[0] == "21")
 		{
-			FreeAd comp = transform.GetComponent<FreeAd>();
-			if (comp != null)
+			FreeAd freeAdComp = transform.GetComponent<FreeAd>();
+			if (freeAdComp != null)
 			{
-				comp.freeCB(splitData[0] == "20");
+				freeAdComp.freeCB(splitData[0] == "20");
 			}
 		}
 	}
