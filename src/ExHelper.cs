@@ -69,7 +69,7 @@ public class ExHelper : MonoBehaviour {
 		if (Application.platform == RuntimePlatform.Android) {
 			m_android.CallStatic("showSDKAd", type);
 		} else {
-			showSDKAdCB(string.Empty + type);
+			showSDKAdCB(type.ToString());
 		}
 	}
 
